@@ -57,8 +57,8 @@ public class Player_s2 : MonoBehaviour {
 	public void sinu(){
 		if(!ataru){
 			ataru=true;
-			se00.SETIME=11;
-			se00.SE_NO=2; 
+			seeee.SETIME=11;
+			seeee.SE_NO=2; 
 			Instantiate(feed01, transform.position, transform.rotation);
 			flg=true;
 			

@@ -59,8 +59,8 @@ public class Wave : MonoBehaviour
 
 		if(atime==waveI){
 			waveup=true;
-			se00.SETIME=11;
-			se00.SE_NO=4; 
+			seeee.SETIME=11;
+			seeee.SE_NO=4; 
 			WaveNo++;
 			wave(waveflg);
 			// The gap shrinks with time: first wave at frame 10, next at 610, gap 600 up to frame

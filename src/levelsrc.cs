@@ -22,8 +22,7 @@ public class levelsrc : MonoBehaviour {
 	void Start () {
 		MainSpriteRenderer2 = gameObject.GetComponent<SpriteRenderer>();
 		
-		// Levels 0 and 1 match no case, so the sprite keeps its scene default until Wave reaches
-		// level 2.
+		// Level 0 matches no case, so the sprite keeps its scene default until Wave sets level 1.
 		Wave.level=0;
 		
 	}	
@@ -34,16 +33,16 @@ public class levelsrc : MonoBehaviour {
 		case 0:
 			break;
 		
-		case 2:
+		case 1:
 			MainSpriteRenderer2.sprite=hosi1;
 			break;
-		case 3:
+		case 2:
 			MainSpriteRenderer2.sprite=hosi2;
 			break;
-		case 4:
+		case 3:
 			MainSpriteRenderer2.sprite=hosi3;
 			break;
-		case 5:
+		case 4:
 			MainSpriteRenderer2.sprite=hosi4;
 			break;
 		

@@ -23,8 +23,8 @@ public class tap : MonoBehaviour
 				// touch with no limit.
 				switch(tapI){
 				case 0:
-					se00.SE_NO=5; 
-					se00.SETIME=11; 
+					seeee.SE_NO=5; 
+					seeee.SETIME=11; 
 					tapI=1;
 					
 					break;
