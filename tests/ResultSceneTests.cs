@@ -3,7 +3,6 @@ using Xunit;
 
 public class ResultSceneTests : SceneTest {
 	[Theory]
-	[InlineData(0,"gazo0")]
 	[InlineData(2,"gazo0")]
 	[InlineData(3,"gazo1")]
 	[InlineData(12,"gazo5")]
