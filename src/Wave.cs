@@ -40,6 +40,7 @@ public class Wave : MonoBehaviour
 	{
 		WaveNo=0;
 		waveup=false;
+		raflg=false;
 	}
 	
 	void Update ()

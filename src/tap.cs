@@ -73,7 +73,7 @@ public class tap : MonoBehaviour
 				Touch touch = Input.GetTouch(i);
 				if (touch.phase == TouchPhase.Began) {
 					tapI++;
-					var clickObject = Camera.main.ScreenToWorldPoint( Input.mousePosition );
+					var clickObject = Camera.main.ScreenToWorldPoint( touch.position );
 					var hit = Physics2D.OverlapPoint( clickObject );
 					if( hit ){
 						var obj = hit.transform.gameObject;

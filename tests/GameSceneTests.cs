@@ -29,7 +29,6 @@ public class GameSceneTests : SceneTest {
 
 	[Fact]
 	public void RushRunsFrom3000To4000AndTheNextStartsAt4500(){
-		Wave.raflg=false;
 		Make<Wave>("Wave");
 		Engine.Step(2999);
 		Assert.False(Wave.raflg);
@@ -41,6 +40,11 @@ public class GameSceneTests : SceneTest {
 		Assert.Equal((false,true,6),(Wave.raflg,Wave.speed2,seeee.SE_NO));
 		Engine.Step(499);
 		Assert.Equal((true,true),(Wave.raflg,Wave.speed));
+		// A new run loaded during a rush starts without it.
+		Engine.Clear();
+		Make<Wave>("Wave");
+		Engine.Step();
+		Assert.False(Wave.raflg);
 	}
 
 	[Theory]

@@ -56,7 +56,7 @@ public class ResultSceneTests : SceneTest {
 		Press(0,-2);
 		Assert.Null(Application.levelAsked);
 		Player_src.flg=false;
-		Input.Set(Pixel(0,-2),false,new Touch{phase=TouchPhase.Began});
+		Input.Set(Pixel(0,-2),false,new Touch{phase=TouchPhase.Began,position=Pixel(0,-2)});
 		Engine.Step();
 		Assert.Equal("main_game",Application.levelAsked);
 	}

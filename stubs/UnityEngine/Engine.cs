@@ -109,6 +109,8 @@ namespace UnityEngine {
 
 	public struct Touch {
 		public TouchPhase phase;
+		// In pixels, as mousePosition.
+		public Vector3 position;
 	}
 
 	public static class Input {
