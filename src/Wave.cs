@@ -111,9 +111,8 @@ public class Wave : MonoBehaviour
 
 		
 	}
-	private void wave(int a){
-		int n =a;
-		switch(n){
+	private void wave(int which){
+		switch(which){
 			case 1:
 			Instantiate(WAVE01, new Vector3(31.26475f,4.519831f,0.0f), transform.rotation);
 			break;
