@@ -35,7 +35,7 @@ public class WaveNo : MonoBehaviour {
 		// For example, WaveNo 37 gives 7 and 3. From 100 up the tens value is 10 or more, no case
 		// matches, and the sprite stays as it was.
 		itinokurai=Wave.WaveNo%10;
-		juunokurai=(Wave.WaveNo)/10;
+		juunokurai=Wave.WaveNo/10;
 
 		if(kurai==1){
 			switch(itinokurai){
